@@ -753,6 +753,15 @@ namespace IVICExample
 		}
 		#endregion
 
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new IVICExampleForm());
+		}
+
 		private void CloseSession()
 		{
 			Module1.ag34980a_close(Module1.vi);
@@ -769,6 +778,113 @@ namespace IVICExample
 			    CloseSession();
 		    }
 			Module1.exit(0);
+		}
+
+		/// <summary>
+		/// Opens a session on the selected address when none is open, sets up the channel in
+		/// ChanNum with everything the window holds, and starts its output.
+		/// </summary>
+		private void Execute_Click_1(object sender, System.EventArgs e)
+		{
+			string channel = ChanNum.Text;
+			string clock = InternalClock.Checked ? "INTernal" : ExternalClock.Checked ? "EXTernal" : "STEP";
+			string trigger = ImmTrig.Checked ? "IMMediate" : ManTrig.Checked ? "MANual" : "EXTernal";
+			double frequency = 0;
+			int divisor = 1;
+			int points = 0;
+			double[] data = null;
+			try
+			{
+				// Every number is read before the first driver call, so a bad one changes nothing.
+				if (InternalClock.Checked)
+				{
+					frequency = Number(Frequency.Text, TraceFreqLbl);
+				}
+				else if (ExternalClock.Checked)
+				{
+					frequency = Number(ExtClkFreq.Text, ExtClkLabel);
+					divisor = Count(ExtClkDivisor.Text, DivisorLabel);
+				}
+				if (StandardWaveform.Checked)
+				{
+					points = Count(Points.Text, NumPointsLbl);
+				}
+				else
+				{
+					string[] values = PointsData.Text.Split(',');
+					data = new double[values.Length];
+					for (int i = 0; i < values.Length; i++)
+					{
+						data[i] = Number(values[i], PointsLabel);
+					}
+				}
+				int cycles = String.Compare(TraceCycles.Text.Trim(), "INF", true) == 0 ? 0 : Count(TraceCycles.Text, Label14);
+				double level = Number(Volt.Text, Label9);
+				double offset = Number(Offset.Text, Label11);
+
+				if (!Module1.connected)
+				{
+					string resource = GPIBType.Checked ? gpibaddr.Text : USBType.Checked ? usbaddr.Text : lanaddr.Text;
+					// ID query and reset
+					Check(Module1.ag34980a_init(resource, 1, 1, ref Module1.vi));
+					Module1.connected = true;
+				}
+				Check(Module1.ag34980a_ConfigureClock(Module1.vi, channel, clock, frequency, divisor));
+				if (StandardWaveform.Checked)
+				{
+					Check(Module1.ag34980a_ConfigureStandardWaveform(Module1.vi, channel, StandardWave.Text, points));
+				}
+				else
+				{
+					Check(Module1.ag34980a_ConfigureUserWaveform(Module1.vi, channel, data.Length, data));
+				}
+				Check(Module1.ag34980a_ConfigureTrigger(Module1.vi, channel, trigger));
+				Check(Module1.ag34980a_ConfigureOutput(Module1.vi, channel, cycles, level, offset));
+				Check(Module1.ag34980a_Initiate(Module1.vi, channel));
+			}
+			catch (Exception ex) when (ex is FormatException || ex is ApplicationException)
+			{
+				MessageBox.Show(ex.Message, Text);
+			}
+		}
+
+		/// <summary>
+		/// Stops Execute at a driver status below 0, with the driver's text for it.
+		/// </summary>
+		private static void Check(int status)
+		{
+			if (status < 0)
+			{
+				System.Text.StringBuilder message = new System.Text.StringBuilder(256);
+				Module1.ag34980a_error_message(Module1.vi, status, message);
+				throw new ApplicationException(message.ToString());
+			}
+		}
+
+		/// <summary>
+		/// The number in text, or a FormatException that names the label of its box.
+		/// </summary>
+		private static double Number(string text, Label label)
+		{
+			double value;
+			if (!double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+			{
+				throw new FormatException(label.Text + " \"" + text + "\" is not a number.");
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// The whole number in text, or a FormatException that names the label of its box.
+		/// </summary>
+		private static int Count(string text, Label label)
+		{
+			int value;
+			if (!int.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value))
+			{
+				throw new FormatException(label.Text + " \"" + text + "\" is not a whole number.");
+			}
+			return value;
 		}
 		//------------------------------------------------------------------------------------
 		private void InternalClock_CheckedChanged(object sender, System.EventArgs e)

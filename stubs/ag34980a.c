@@ -103,6 +103,7 @@ static int well_formed(const char *resource)
 {
 	char text[256], *part[6], *p = text;
 	int n = 0;
+	size_t kind;
 	if (strlen(resource) >= sizeof text)
 	{
 		return 0;
@@ -126,17 +127,23 @@ static int well_formed(const char *resource)
 	{
 		n--;
 	}
-	if (!strncasecmp(part[0], "GPIB", 4))
+	/* The interface's name, then its board number, which may be left out. */
+	kind = strcspn(part[0], DIGITS);
+	if (part[0][kind + strspn(part[0] + kind, DIGITS)])
 	{
-		return n == 2 && !part[0][4 + strspn(part[0] + 4, DIGITS)] && made_of(part[1], DIGITS) && atoi(part[1]) <= 30;
+		return 0;
 	}
-	if (!strncasecmp(part[0], "USB", 3))
+	if (kind == 4 && !strncasecmp(part[0], "GPIB", 4))
 	{
-		return n == 4 && !part[0][3 + strspn(part[0] + 3, DIGITS)] && made_of(part[1], ALNUM) && made_of(part[2], ALNUM) && made_of(part[3], ALNUM);
+		return n == 2 && made_of(part[1], DIGITS) && atoi(part[1]) <= 30;
 	}
-	if (!strncasecmp(part[0], "TCPIP", 5))
+	if (kind == 3 && !strncasecmp(part[0], "USB", 3))
 	{
-		return n == 2 && !part[0][5 + strspn(part[0] + 5, DIGITS)] && made_of(part[1], ALNUM ".-");
+		return n == 4 && made_of(part[1], ALNUM) && made_of(part[2], ALNUM) && made_of(part[3], ALNUM);
+	}
+	if (kind == 5 && !strncasecmp(part[0], "TCPIP", 5))
+	{
+		return n == 2 && made_of(part[1], ALNUM ".-");
 	}
 	return 0;
 }
